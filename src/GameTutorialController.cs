@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public class GameTutorialController : MonoBehaviour 
+{
+	private const int MaxTutorial = 5;
+	private int tutorialNumber = 0;
+	public GameObject[] objGameTutorial=new GameObject[5];
+
+	/// <summary>
+	/// Each tap hides the current overlay and shows the next; after the fifth, time resumes and the
+	/// tutorial is removed.
+	/// </summary>
+	public void GameTutorialCollider()
+	{
+		// Extra taps after the end are ignored so the array is never overrun.
+		if (tutorialNumber >= 5)
+			return;
+
+		objGameTutorial [tutorialNumber].SetActive (false);
+
+		tutorialNumber++;
+
+		if(tutorialNumber < 5)
+			objGameTutorial[tutorialNumber].SetActive(true);
+		else
+		{
+			Time.timeScale=1;
+			Destroy(gameObject);
+		}
+	}
+}

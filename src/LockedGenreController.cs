@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class LockedGenreController : MonoBehaviour {
+	
+	public GameObject objPaidVer;
+
+	void OnClick () {
+		objPaidVer.SetActive (true);
+	}
+}

@@ -1,0 +1,96 @@
+using UnityEngine;
+
+public class SettingsController : MonoBehaviour {
+	
+	public GameObject objBack;
+	public GameObject objDisableBGM;
+	public GameObject objDisableSFX;
+	public static bool toggleSfxVol = false;
+	public static bool toggleBgmVol = false;
+	public static string CURRENT_TOGGLE_BGM = "CurrentToggleBGM";
+	public static string CURRENT_TOGGLE_SFX = "CurrentToggleSFX";
+	
+	/// <summary>
+	/// Apart from updating its icons, this popup also applies the saved mute state to SoundManager
+	/// when it opens.
+	/// </summary>
+	void Start () {
+		bool boolTrue = true;
+		if (BoolPrefs.GetBool (CURRENT_TOGGLE_BGM, toggleBgmVol == boolTrue)) {
+			objDisableBGM.SetActive(true);
+			SoundManager.MuteMusic (true);
+		} else if (BoolPrefs.GetBool (CURRENT_TOGGLE_BGM, toggleBgmVol != boolTrue)) {
+			objDisableBGM.SetActive(false);
+			SoundManager.MuteMusic (false);
+		}
+		
+		if (BoolPrefs.GetBool (CURRENT_TOGGLE_SFX, toggleSfxVol == boolTrue)) {
+			SoundManager.MuteSFX (true);
+			objDisableSFX.SetActive(true);
+		} else if (BoolPrefs.GetBool (CURRENT_TOGGLE_SFX, toggleSfxVol != boolTrue)) {
+			SoundManager.MuteSFX (false);
+			objDisableSFX.SetActive(false);
+		}
+	}
+	
+	public void Back()
+	{
+		// The click sound is played after Destroy, which takes effect only at the end of the
+		// frame, so the sound still plays.
+		Destroy (gameObject);
+		SingletonMonoBehaviour<SoundManagerFacede>.Instance.PlayEffect ("SfxUIButton");
+	}
+
+	public void BGMButo()
+	{
+		if (toggleBgmVol) {
+			BoolPrefs.SetBool (CURRENT_TOGGLE_BGM, toggleBgmVol = false);
+			toggleBgmVol = false;
+			objDisableBGM.SetActive(false);
+			SoundManager.MuteMusic (false);
+		}
+		else if (!toggleBgmVol) {
+			BoolPrefs.SetBool (CURRENT_TOGGLE_BGM, toggleBgmVol = true);
+			toggleBgmVol = true;
+			objDisableBGM.SetActive(true);
+			SoundManager.MuteMusic (true);
+		}
+	}
+	
+	public void SFXbuto()
+	{
+		if (toggleSfxVol) {
+			toggleSfxVol = false;
+			SoundManager.MuteSFX (false);
+			BoolPrefs.SetBool (CURRENT_TOGGLE_SFX, toggleSfxVol = false);
+			objDisableSFX.SetActive(false);
+			
+		} else if (!toggleSfxVol) {
+			toggleSfxVol = true;
+			SoundManager.MuteSFX (true);
+			BoolPrefs.SetBool (CURRENT_TOGGLE_SFX, toggleSfxVol = true);
+			objDisableSFX.SetActive(true);
+		}
+	}
+	
+	public static class BoolPrefs
+	{
+		public static void SetBool( string name, bool booleanValue )
+		{
+			PlayerPrefs.SetInt(name, booleanValue ? 1 : 0);
+		}
+		
+		public static bool GetBool( string name )
+		{
+			return PlayerPrefs.GetInt(name) == 1 ? true : false;
+		}
+		
+		public static bool GetBool( string name, bool defaultValue )
+		{
+			if(PlayerPrefs.HasKey(name)) {
+				return GetBool(name);
+			}
+			return defaultValue;
+		}
+	}
+}
