@@ -5,8 +5,9 @@ public class SettingsController : MonoBehaviour {
 	public GameObject objBack;
 	public GameObject objDisableBGM;
 	public GameObject objDisableSFX;
-	public static bool toggleSfxVol = false;
-	public static bool toggleBgmVol = false;
+	// One flag for every sound popup: OptionsManager loads it from PlayerPrefs at start.
+	public static bool toggleSfxVol { get { return PopupOptionController.toggleSfxVol; } set { PopupOptionController.toggleSfxVol = value; } }
+	public static bool toggleBgmVol { get { return PopupOptionController.toggleBgmVol; } set { PopupOptionController.toggleBgmVol = value; } }
 	public static string CURRENT_TOGGLE_BGM = "CurrentToggleBGM";
 	public static string CURRENT_TOGGLE_SFX = "CurrentToggleSFX";
 	

@@ -1,0 +1,60 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// The engine is one global world, as in Unity: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Each test starts with its own saved data and reads what the game logs.
+/// </summary>
+public abstract class PlayTest : IDisposable
+{
+	readonly StringWriter log = new StringWriter();
+	readonly TextWriter console = Console.Out;
+
+	protected PlayTest()
+	{
+		Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "quiz-tests", Guid.NewGuid().ToString());
+		UnityEngine.Random.InitState(7);
+		World.Reset();
+		Console.SetOut(log);
+	}
+
+	public void Dispose()
+	{
+		Console.SetOut(console);
+	}
+
+	/// <summary>What was logged since the last call.</summary>
+	protected string Log()
+	{
+		var text = log.ToString();
+		log.GetStringBuilder().Clear();
+		return text;
+	}
+
+	protected static void Do(params string[] commands)
+	{
+		foreach (var command in commands) {
+			Scene.Run(command);
+		}
+	}
+
+	protected static GameObject Find(string name)
+	{
+		return World.Find(name);
+	}
+
+	protected static bool Shown(string name)
+	{
+		return World.Find(name) != null;
+	}
+
+	protected static string Text(string name)
+	{
+		var label = Find(name).GetComponent<UILabel>();
+		return label != null ? label.text : Find(name).GetComponent<TextMesh>().text;
+	}
+}
