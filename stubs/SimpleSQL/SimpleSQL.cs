@@ -26,11 +26,11 @@ namespace SimpleSQL
 			get {
 				if (connection == null) {
 					var path = Path.Combine(Application.persistentDataPath, Path.GetFileName(databaseFile) + ".db");
+					Directory.CreateDirectory(Application.persistentDataPath);
 					if (overwriteIfExists) {
 						File.Delete(path);
 					}
 					bool make = !File.Exists(path);
-					Directory.CreateDirectory(Application.persistentDataPath);
 					connection = new SQLiteConnection(path);
 					if (make) {
 						var template = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Resources", databaseFile + ".sql"));
