@@ -42,6 +42,13 @@ public abstract class PlayTest : IDisposable
 		}
 	}
 
+	/// <summary>Sets a genre's saved results in the working database.</summary>
+	protected static void SetScore(string genre, int stage1, int stage2, int stage3, int stagePlay, int total = 0)
+	{
+		StorageManagerFacade.Instance.dynamicDB.Execute("UPDATE UserTotalScore SET Stage1 = ?, Stage2 = ?, Stage3 = ?, StagePlay = ?, Total = ? WHERE Genre = ?",
+			stage1, stage2, stage3, stagePlay, total, genre);
+	}
+
 	protected static GameObject Find(string name)
 	{
 		return World.Find(name);
