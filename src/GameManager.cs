@@ -356,6 +356,7 @@ public class GameManager
 			if(!isPractice)
 			{
 				labelPercentage.text = (int)totalPercentage + "%";
+				labelScore.text = totalCorrectAnswer + "";
 			}
 			objBlock.gameObject.transform.SetLocalPositionX(objBlock.transform.localPosition.x - pointA);
 			genreRecord[stageTrav].Mistake = 1;
