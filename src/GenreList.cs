@@ -36,6 +36,8 @@ public class GenreList : MonoBehaviour {
 		int posGenre = GetPositionGenre();
 
 		ScreenManager.Instance.ShowScreenGame();
+		// The stage counts that the game reads come from the genre's total.
+		GenreManager.GetInst().GetScorePerfMaxquestion(ListGenreManager.GetInst().genreLabelsENG[posGenre]);
 		// The game is keyed by the English label, not the displayed one.
 		GameManager.GetInst().GetTypeGenre(ListGenreManager.GetInst().genreLabelsENG[posGenre]);
 
@@ -47,6 +49,7 @@ public class GenreList : MonoBehaviour {
 		SoundManagerFacede.Instance.PlayEffect("SfxUIButton");
 		int posGenre = GetPositionGenre();
 		ScreenManager.Instance.ShowArchive();
+		GenreManager.GetInst().GetScorePerfMaxquestion(ListGenreManager.GetInst().genreLabelsENG[posGenre]);
 		ArchiveManager.GetInst().GetSpecificGenre(ListGenreManager.GetInst().genreLabelsENG[posGenre]);
 		// The archive title shows the Japanese label at the same index.
 		ArchiveManager.GetInst().labelGenreTitle.text = ListGenreManager.GetInst().genreLabels[posGenre];
