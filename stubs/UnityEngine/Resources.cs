@@ -118,10 +118,6 @@ namespace UnityEngine
 				var v = value.EnumerateArray().Select(e => e.GetSingle()).ToArray();
 				return new Vector3(v[0], v[1], v[2]);
 			}
-			if (type == typeof(Color)) {
-				var v = value.EnumerateArray().Select(e => e.GetSingle()).ToArray();
-				return new Color(v[0], v[1], v[2], v[3]);
-			}
 			if (type.IsArray) {
 				var items = value.EnumerateArray().ToArray();
 				var array = Array.CreateInstance(type.GetElementType(), items.Length);
