@@ -54,6 +54,8 @@ public class BundleInfoManager : MonoBehaviour
 
     public static string GetIdentifier()
     {
+		#if UNITY_ANDROID
+
 		using (AndroidJavaClass javaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
 		{
 			using (AndroidJavaObject activity = javaClass.GetStatic<AndroidJavaObject>("currentActivity"))
@@ -61,5 +63,8 @@ public class BundleInfoManager : MonoBehaviour
 				return activity.Call<string>("getPackageName");
 			}
 		}
+		#else
+		return "";
+		#endif
     }
 }

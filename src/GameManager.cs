@@ -321,7 +321,7 @@ public class GameManager
 			}
 		if(isPractice) {
 			trav1 = 0;
-			trav2 = 764;
+			trav2 = genreQuestion.Count;
 		}
 		// Draws again until it finds an unused question. At least one must be left in the range,
 		// or this loop never ends.

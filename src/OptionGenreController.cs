@@ -24,13 +24,13 @@ public class OptionGenreController : MonoBehaviour {
 		bool boolTrue = true;
 		if (BoolPrefs.GetBool (CURRENT_TOGGLE_BGM, toggleBgmVol == boolTrue)) {
 			objOffBgm.SetActive(true);
-		} else if (BoolPrefs.GetBool (CURRENT_TOGGLE_BGM, toggleBgmVol != boolTrue)) {
+		} else {
 			objOffBgm.SetActive(false);
 		}
 		
 		if (BoolPrefs.GetBool (CURRENT_TOGGLE_SFX, toggleSfxVol == boolTrue)) {
 			objOffSfx.SetActive(true);
-		} else if (BoolPrefs.GetBool (CURRENT_TOGGLE_SFX, toggleSfxVol != boolTrue)) {
+		} else {
 			objOffSfx.SetActive(false);
 		}
 	}

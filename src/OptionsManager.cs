@@ -25,13 +25,13 @@ public class OptionsManager : SingletonMonoBehaviour<OptionsManager> {
 		// made in any of them is applied here.
 		if (PopupOptionController.BoolPrefs.GetBool (PopupOptionController.CURRENT_TOGGLE_BGM, PopupOptionController.toggleBgmVol == boolTrue)) {
 			SoundManager.MuteMusic (true);
-		} else if (PopupOptionController.BoolPrefs.GetBool (PopupOptionController.CURRENT_TOGGLE_BGM, PopupOptionController.toggleBgmVol != boolTrue)) {
+		} else {
 			SoundManager.MuteMusic (false);
 		}
 		
 		if (PopupOptionController.BoolPrefs.GetBool (PopupOptionController.CURRENT_TOGGLE_SFX, PopupOptionController.toggleSfxVol == boolTrue)) {
 			SoundManager.MuteSFX (true);
-		} else if (PopupOptionController.BoolPrefs.GetBool (PopupOptionController.CURRENT_TOGGLE_SFX, PopupOptionController.toggleSfxVol != boolTrue)) {
+		} else {
 			SoundManager.MuteSFX (false);
 		}
 	}

@@ -37,7 +37,11 @@ public class PandaScript : MonoBehaviour
 
 	void Update()
 	{
-		// Frame-rate independent through deltaTime, and halts while timeScale is 0.
+		// Frame-rate independent through deltaTime, and halts while timeScale is 0 or after the fall.
+		if(stopAnim)
+		{
+			return;
+		}
 		objPanda.Translate(Vector3.right/smooth * Time.deltaTime); 
 	}
 }

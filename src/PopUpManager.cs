@@ -67,12 +67,14 @@ public class PopUpManager : SingletonMonoBehaviour<PopUpManager> {
 	}
 
 	/// <summary>
-	/// Only the instances are destroyed here. The list keeps its entries.
+	/// Destroys every shown popup and empties the list.
 	/// </summary>
 	public void DismissAllPopUp() {
 		foreach (var gameObject in this.nowShownPopUp) {
 			UnityEngine.Object.Destroy(gameObject);
 		}
+
+		this.nowShownPopUp.Clear();
 	}
 
 	/// <summary>

@@ -20,7 +20,7 @@ public class SettingsController : MonoBehaviour {
 		if (BoolPrefs.GetBool (CURRENT_TOGGLE_BGM, toggleBgmVol == boolTrue)) {
 			objDisableBGM.SetActive(true);
 			SoundManager.MuteMusic (true);
-		} else if (BoolPrefs.GetBool (CURRENT_TOGGLE_BGM, toggleBgmVol != boolTrue)) {
+		} else {
 			objDisableBGM.SetActive(false);
 			SoundManager.MuteMusic (false);
 		}
@@ -28,7 +28,7 @@ public class SettingsController : MonoBehaviour {
 		if (BoolPrefs.GetBool (CURRENT_TOGGLE_SFX, toggleSfxVol == boolTrue)) {
 			SoundManager.MuteSFX (true);
 			objDisableSFX.SetActive(true);
-		} else if (BoolPrefs.GetBool (CURRENT_TOGGLE_SFX, toggleSfxVol != boolTrue)) {
+		} else {
 			SoundManager.MuteSFX (false);
 			objDisableSFX.SetActive(false);
 		}

@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Hides the banner when this object starts.
+/// Hides the banner when this object starts and, in the free version, shows it again when the
+/// object is destroyed.
 /// </summary>
 public class ShowAdmobAfterDestory : MonoBehaviour {
 		
@@ -10,7 +11,9 @@ public class ShowAdmobAfterDestory : MonoBehaviour {
 		AdsManager.Instance.Hide();
 	}	
 	
-	void Destory() {
-		AdsManager.Instance.Show();
+	void OnDestroy() {
+		if (GenreManager.GetInst().isFreeVersion) {
+			AdsManager.Instance.Show();
+		}
 	}
 }

@@ -186,6 +186,7 @@ public class GameTests : PlayTest
 		Assert.Equal(1, PlayerPrefs.GetInt(PopupOptionController.CURRENT_TOGGLE_BGM));
 		Assert.Contains("Twitter", Log());
 		Do("click PopupOption(Clone)/Back");
+		Assert.Contains("Ads banner shown", Log());
 		Assert.Equal(1, Time.timeScale);
 		Assert.False(Shown("PopupOption(Clone)"));
 		Assert.Equal(-700f, Find("ScreenGameFreeVersion(Clone)/OptionButton").transform.localPosition.x);
@@ -210,6 +211,7 @@ public class GameTests : PlayTest
 		Assert.False(Shown("ScreenGamePaidVersion(Clone)"));
 
 		Find("ScreenMenu(Clone)").GetComponent<MenuController>().isFreeVersion = false;
+		GenreManager.GetInst().isFreeVersion = false;
 		Do("click No", "click AnchorEndlessMode");
 		Assert.True(Shown("ScreenGamePaidVersion(Clone)"));
 		Assert.Equal(new[] { "PRACTICE", "-", "-", "-", "-" }, new[] { "GenreTitle", "TotalQuestion", "QuestionNumber", "BestScore", "Percent" }.Select(Text));
@@ -224,5 +226,14 @@ public class GameTests : PlayTest
 		Assert.True(asked.Select(q => q.Split(' ')[0]).Distinct().Count() > 5);
 		Assert.False(Shown("PopupGameOver(Clone)"));
 		Assert.Equal("-", Text("Percent"));
+		Log();
+		Do("click OptionButton", "click PopupOption(Clone)/MainMenu");
+		Assert.DoesNotContain("Ads banner shown", Log());
+
+		// The older genre list keeps practice on: its 37 questions are drawn from.
+		ScreenManager.Instance.ShowScreen("ScreenGenre");
+		World.Frame();
+		Do("click GenreList3/Play");
+		Assert.StartsWith("PhoneCall question", Text("Question"));
 	}
 }

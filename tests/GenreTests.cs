@@ -107,5 +107,17 @@ public class GenreTests : PlayTest
 		Assert.True(World.quit);
 		Do("click QuitConfirmation/No", "click MainMenu");
 		Assert.True(Shown("ScreenMenu(Clone)"));
+
+		// Muted in an earlier run: the first taps unmute.
+		Do("click AnchorStartButton", "click OptionButton", "click SFX");
+		// A new run of the app starts with its static flags cleared.
+		OptionGenreController.toggleBgmVol = OptionGenreController.toggleSfxVol = false;
+		Scene.Build();
+		Do("click AnchorStartButton", "click OptionButton", "click BGM", "click SFX");
+		var log = Log();
+		Assert.Contains("MuteMusic False", log);
+		Assert.Contains("MuteSFX False", log);
+		Assert.False(Shown("BGM/Off"));
+		Assert.False(Shown("SFX/Off"));
 	}
 }

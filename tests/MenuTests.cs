@@ -33,6 +33,8 @@ public class MenuTests : PlayTest
 		Do("click Back");
 		Assert.False(Shown("PopupSettings(Clone)"));
 
+		// A new run of the app starts with its static flags cleared.
+		SettingsController.toggleBgmVol = SettingsController.toggleSfxVol = false;
 		Scene.Build();
 		Assert.Contains("MuteMusic True", Log());
 		Do("click AnchorSettings");

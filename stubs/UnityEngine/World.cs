@@ -233,6 +233,11 @@ namespace UnityEngine
 		static void DestroyNow(Object obj)
 		{
 			var go = obj as GameObject;
+			// OnDestroy for each awoken behaviour that goes, before it is marked destroyed.
+			var gone = go != null ? Tree(go).SelectMany(o => o.components) : new[] { obj as Component };
+			foreach (var behaviour in gone.OfType<MonoBehaviour>().Where(b => b.awoken && !b.destroyed).ToList()) {
+				Call(behaviour, "OnDestroy", new object[0]);
+			}
 			if (go != null) {
 				go.transform.parent = null;
 				roots.Remove(go);
