@@ -20,16 +20,16 @@ public class AnalyticsManagerController : MonoBehaviour {
 	void Awake () {
 
 		// Works through the Android Java bridge and the player's current activity.
-		AndroidJavaClass amazonUnityClass = new AndroidJavaClass("com.ixdalix.analyticswrapper.GoogleAnalyticsAndroidWrapper");
+		AndroidJavaClass analyticsWrapper = new AndroidJavaClass("com.ixdalix.analyticswrapper.GoogleAnalyticsAndroidWrapper");
 
 		AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 		AndroidJavaObject context = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
 
 		if(amazonBuild) {
-			amazonUnityClass.CallStatic( "Launch", context, amazonId);
+			analyticsWrapper.CallStatic( "Launch", context, amazonId);
 
 		}else {
-			amazonUnityClass.CallStatic( "Launch", context, analyticsId);
+			analyticsWrapper.CallStatic( "Launch", context, analyticsId);
 		}
 
 		// Static, so it outlives scene changes, and nothing here clears it. The helpers below only
@@ -46,11 +46,11 @@ public class AnalyticsManagerController : MonoBehaviour {
 		}
 
 		// Each call creates new Java handles for the wrapper class and the current activity.
-		AndroidJavaClass amazonUnityClass = new AndroidJavaClass("com.ixdalix.analyticswrapper.GoogleAnalyticsAndroidWrapper");
+		AndroidJavaClass analyticsWrapper = new AndroidJavaClass("com.ixdalix.analyticswrapper.GoogleAnalyticsAndroidWrapper");
 
 		AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 		AndroidJavaObject context = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
-		amazonUnityClass.CallStatic( "ShowScreen", context, name);
+		analyticsWrapper.CallStatic( "ShowScreen", context, name);
 
 	}
 
@@ -62,11 +62,11 @@ public class AnalyticsManagerController : MonoBehaviour {
 			
 		}
 
-		AndroidJavaClass amazonUnityClass = new AndroidJavaClass("com.ixdalix.analyticswrapper.GoogleAnalyticsAndroidWrapper");
+		AndroidJavaClass analyticsWrapper = new AndroidJavaClass("com.ixdalix.analyticswrapper.GoogleAnalyticsAndroidWrapper");
 		
 		AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 		AndroidJavaObject context = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
-		amazonUnityClass.CallStatic( "SetCustomDimension", context, index, name);	
+		analyticsWrapper.CallStatic( "SetCustomDimension", context, index, name);	
 
 	}
 
@@ -78,11 +78,11 @@ public class AnalyticsManagerController : MonoBehaviour {
 			
 		}
 		
-		AndroidJavaClass amazonUnityClass = new AndroidJavaClass("com.ixdalix.analyticswrapper.GoogleAnalyticsAndroidWrapper");
+		AndroidJavaClass analyticsWrapper = new AndroidJavaClass("com.ixdalix.analyticswrapper.GoogleAnalyticsAndroidWrapper");
 		
 		AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 		AndroidJavaObject context = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
-		amazonUnityClass.CallStatic( "SetCustomMetric", context, index, count);	
+		analyticsWrapper.CallStatic( "SetCustomMetric", context, index, count);	
 
 	}
 
@@ -92,11 +92,11 @@ public class AnalyticsManagerController : MonoBehaviour {
 			
 		}
 
-		AndroidJavaClass amazonUnityClass = new AndroidJavaClass("com.ixdalix.analyticswrapper.GoogleAnalyticsAndroidWrapper");
+		AndroidJavaClass analyticsWrapper = new AndroidJavaClass("com.ixdalix.analyticswrapper.GoogleAnalyticsAndroidWrapper");
 		
 		AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 		AndroidJavaObject context = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
-		amazonUnityClass.CallStatic( "SendEventValue", context, category, action, label, value);		
+		analyticsWrapper.CallStatic( "SendEventValue", context, category, action, label, value);		
 
 	}
 
@@ -107,11 +107,11 @@ public class AnalyticsManagerController : MonoBehaviour {
 			
 		}
 		
-		AndroidJavaClass amazonUnityClass = new AndroidJavaClass("com.ixdalix.analyticswrapper.GoogleAnalyticsAndroidWrapper");
+		AndroidJavaClass analyticsWrapper = new AndroidJavaClass("com.ixdalix.analyticswrapper.GoogleAnalyticsAndroidWrapper");
 		
 		AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 		AndroidJavaObject context = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
-		amazonUnityClass.CallStatic( "SendEvent", context, category, action, label);		
+		analyticsWrapper.CallStatic( "SendEvent", context, category, action, label);		
 		
 	}
 

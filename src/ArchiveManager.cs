@@ -64,8 +64,8 @@ public class ArchiveManager
 		listCorrectAnswer = new int[GenreManager.GetInst().stageQuestionNumber[stageUse]];
 		listWrongAnswer = new int[GenreManager.GetInst().stageQuestionNumber[stageUse]];
 
-		int p = 0, startingpoint, totalElement;
-		int j = GetStaticRecordDao.GetInst().GetTotalGenreQuestion(Genre);
+		int startingpoint, totalElement;
+		int totalQuestion = GetStaticRecordDao.GetInst().GetTotalGenreQuestion(Genre);
 
 		// Stage 0 covers [0, s0), stage 1 covers [s0, s0+s1), and later stages run from s0+s1 to
 		// the genre total. For example, with s0=10, s1=10 and 30 questions, stage 2 covers 20 to
@@ -85,7 +85,7 @@ public class ArchiveManager
 		{
 			startingpoint = GenreManager.GetInst().stageQuestionNumber[1]
 				+ GenreManager.GetInst().stageQuestionNumber[0];
-			totalElement = j;
+			totalElement = totalQuestion;
 		}
 
 		// Stored indexes are absolute. They are used for both the dynamic and static lists, so

@@ -69,9 +69,9 @@ public class GameManager
 
 	public GameObject objBlock;
 
-	private float pointA;
+	private float blockStep;
 
-	private int stageTrav;
+	private int currentQuestion;
 
 	public float totalPercentage;
 
@@ -129,11 +129,11 @@ public class GameManager
 			labelBestScore.text = genreTotalScore.Stage3+ "%";
 		}
 		labelScore.text = totalCorrectAnswer + "";
-		// pointA is how far the block moves back per right answer. For example, a start X of 3
+		// blockStep is how far the block moves back per right answer. For example, a start X of 3
 		// with 10 questions gives 0.3 per step, so 10 right answers bring it to 0.
-		pointA = objBlock.transform.localPosition.x;
-		pointA = pointA/GenreManager.GetInst().stageQuestionNumber[stageUse];
-		// Practice has no drop and no score. The block starts at 0 and pointA is 0, so right
+		blockStep = objBlock.transform.localPosition.x;
+		blockStep = blockStep/GenreManager.GetInst().stageQuestionNumber[stageUse];
+		// Practice has no drop and no score. The block starts at 0 and blockStep is 0, so right
 		// answers never move it.
 		if(isPractice) 
 		{
@@ -148,7 +148,7 @@ public class GameManager
 			labelBestScore.text = "-";
 			labelPercentage.text = "-";
 			labelGenreTitle.text = "PRACTICE";
-			pointA = 0;
+			blockStep = 0;
 		} 
 		else 
 		{
@@ -198,10 +198,10 @@ public class GameManager
 			}
 			Time.timeScale = 1;
 		}
-		int x =0;
+		int bestPercentage = 0;
 		if(stageUse == 0) 
 		{
-			x = genreTotalScore.Stage1;
+			bestPercentage = genreTotalScore.Stage1;
 			// StagePlay only ever rises; it holds the highest stage played.
 			if(genreTotalScore.StagePlay < 1) {
 				genreTotalScore.StagePlay = 1;
@@ -210,7 +210,7 @@ public class GameManager
 		}
 		else if(stageUse == 1) 
 		{
-			x = genreTotalScore.Stage2;
+			bestPercentage = genreTotalScore.Stage2;
 			if(genreTotalScore.StagePlay < 2) {
 				genreTotalScore.StagePlay = 2;
 					GetDynamicRecord.GetInst().UpdateStagePlay(genreTotalScore);
@@ -218,15 +218,15 @@ public class GameManager
 		}
 		else 
 		{
-			x= genreTotalScore.Stage3;
+			bestPercentage = genreTotalScore.Stage3;
 			if(genreTotalScore.StagePlay < 3) {
 				genreTotalScore.StagePlay = 3;
 					GetDynamicRecord.GetInst().UpdateStagePlay(genreTotalScore);
 			}
 		}
-		scriptPopupGameOver.labelBestPerformance.text = x + "%";
+		scriptPopupGameOver.labelBestPerformance.text = bestPercentage + "%";
 		// Only a strictly higher whole percentage replaces the best; a tie keeps it.
-		if((int)totalPercentage > x)
+		if((int)totalPercentage > bestPercentage)
 		{	
 			scriptPopupGameOver.objLeaves1.SetActive(true);
 			if(stageUse == 0) 
@@ -283,8 +283,8 @@ public class GameManager
 		int qAnswerPosition;
 		int savedMistake1 = 0;
 		int savedMistake2 = 0;
-		int trav1 = 0;
-		int trav2 = 0;
+		int rangeStart = 0;
+		int rangeEnd = 0;
 		if(correctAnswerPosition == 2)
 		{
 			savedMistake1 = 0;
@@ -306,32 +306,32 @@ public class GameManager
 			// totalNumberQuestion - 1.
 			if(stageUse == 0)
 			{
-				trav1 = 0;
-				trav2 = GenreManager.GetInst().stageQuestionNumber[0];
+				rangeStart = 0;
+				rangeEnd = GenreManager.GetInst().stageQuestionNumber[0];
 			}
 			else if(stageUse == 1)
 			{
-				trav1 = GenreManager.GetInst().stageQuestionNumber[0];
-				trav2 = GenreManager.GetInst().stageQuestionNumber[1] + GenreManager.GetInst().stageQuestionNumber[0];
+				rangeStart = GenreManager.GetInst().stageQuestionNumber[0];
+				rangeEnd = GenreManager.GetInst().stageQuestionNumber[1] + GenreManager.GetInst().stageQuestionNumber[0];
 			}
 			else 
 			{	
-				trav1 = GenreManager.GetInst().stageQuestionNumber[1] + GenreManager.GetInst().stageQuestionNumber[0];
-				trav2 = totalNumberQuestion;
+				rangeStart = GenreManager.GetInst().stageQuestionNumber[1] + GenreManager.GetInst().stageQuestionNumber[0];
+				rangeEnd = totalNumberQuestion;
 			}
 		if(isPractice) {
-			trav1 = 0;
-			trav2 = genreQuestion.Count;
+			rangeStart = 0;
+			rangeEnd = genreQuestion.Count;
 		}
 		// Draws again until it finds an unused question. At least one must be left in the range,
 		// or this loop never ends.
 		do
 		{
-			qAnswerPosition = UnityEngine.Random.Range(trav1,trav2);
+			qAnswerPosition = UnityEngine.Random.Range(rangeStart,rangeEnd);
 		} while(genreQuestion[qAnswerPosition] == null);
 		// The result is written to genreRecord at this same index, so both lists must share the
 		// same order.
-		stageTrav = qAnswerPosition;
+		currentQuestion = qAnswerPosition;
 			if(genreQuestion[qAnswerPosition] != null) 
 			{
 				labelQuestion.text = genreQuestion[qAnswerPosition].Question;
@@ -345,7 +345,7 @@ public class GameManager
 
 	/// <summary>
 	/// The percentage is based on the stage count. For example, 7 right out of 10 gives 70%. Each
-	/// right answer moves the block left by pointA.
+	/// right answer moves the block left by blockStep.
 	/// </summary>
 	public void UserIsCorrectOrWrong(int answerPosition)
 	{
@@ -358,14 +358,14 @@ public class GameManager
 				labelPercentage.text = (int)totalPercentage + "%";
 				labelScore.text = totalCorrectAnswer + "";
 			}
-			objBlock.gameObject.transform.SetLocalPositionX(objBlock.transform.localPosition.x - pointA);
-			genreRecord[stageTrav].Mistake = 1;
+			objBlock.gameObject.transform.SetLocalPositionX(objBlock.transform.localPosition.x - blockStep);
+			genreRecord[currentQuestion].Mistake = 1;
 			SingletonMonoBehaviour<SoundManagerFacede>.Instance.PlayEffect("correct");
 			AnswerAnimation(true);
 		}
 		else 
 		{
-			genreRecord[stageTrav].Mistake = 0;
+			genreRecord[currentQuestion].Mistake = 0;
 			SingletonMonoBehaviour<SoundManagerFacede>.Instance.PlayEffect("SfxWrongo");
 			AnswerAnimation(false);
 		}

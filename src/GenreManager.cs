@@ -65,18 +65,18 @@ public class GenreManager {
 	
 	public void ShowClearStage(int pos, int stagePos)
 	{
-		GenreTotalRecordDao sampleGeTotal = GetDynamicRecord.GetInst().GetTotalGenreScore(genreLabelsENG[pos]);
+		GenreTotalRecordDao genreTotal = GetDynamicRecord.GetInst().GetTotalGenreScore(genreLabelsENG[pos]);
 		// Full clear at stage 3 replaces the stage 1 and stage 2 marks with the single full-clear
 		// mark.
-		if (sampleGeTotal.Stage1 >= 90) {
+		if (genreTotal.Stage1 >= 90) {
 			listGenre[stagePos].objStageClear1.SetActive(true);
 		} 
 
-		if (sampleGeTotal.Stage2 >= 90) {
+		if (genreTotal.Stage2 >= 90) {
 			listGenre[stagePos].objStageClear2.SetActive(true);
 		} 
 		
-		if (sampleGeTotal.Stage3 >= 90) {
+		if (genreTotal.Stage3 >= 90) {
 			listGenre[stagePos].objStageCearAll.SetActive (true);
 			listGenre[stagePos].objStageClear2.SetActive(false);
 			listGenre[stagePos].objStageClear1.SetActive(false);

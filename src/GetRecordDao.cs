@@ -94,24 +94,24 @@ public class GetDynamicRecord
 	/// <summary>
 	/// Writes back only the current stage's rows, using the same index split as question picking.
 	/// For example, counts 10 and 10 give stage 2 rows 10 to 19. genreRecord must have at least
-	/// travB entries.
+	/// rangeEnd entries.
 	/// </summary>
 	public void UpdateRecord(List<GenreRecordDao> genreRecord, string Genre)
 	{
-		int travA; int travB;
+		int rangeStart; int rangeEnd;
 		if(GameManager.GetInst().stageUse == 0) {
-			travA = 0;
-			travB = GenreManager.GetInst().stageQuestionNumber[0];
+			rangeStart = 0;
+			rangeEnd = GenreManager.GetInst().stageQuestionNumber[0];
 		} else if(GameManager.GetInst().stageUse == 1) {
-			travA = GenreManager.GetInst().stageQuestionNumber[0];
-			travB = GenreManager.GetInst().stageQuestionNumber[0] + GenreManager.GetInst().stageQuestionNumber[1];
+			rangeStart = GenreManager.GetInst().stageQuestionNumber[0];
+			rangeEnd = GenreManager.GetInst().stageQuestionNumber[0] + GenreManager.GetInst().stageQuestionNumber[1];
 		} else {
-			travA = GenreManager.GetInst().stageQuestionNumber[0] + GenreManager.GetInst().stageQuestionNumber[1];
-			travB = GameManager.GetInst().totalNumberQuestion;
+			rangeStart = GenreManager.GetInst().stageQuestionNumber[0] + GenreManager.GetInst().stageQuestionNumber[1];
+			rangeEnd = GameManager.GetInst().totalNumberQuestion;
 		}	
 		// One UPDATE per row.
-		for(;travA < travB; travA++) {
-			SingletonMonoBehaviour<StorageManagerFacade>.Instance.UpdateRecordGenreTable(genreRecord[travA], Genre);
+		for(;rangeStart < rangeEnd; rangeStart++) {
+			SingletonMonoBehaviour<StorageManagerFacade>.Instance.UpdateRecordGenreTable(genreRecord[rangeStart], Genre);
 		}
 	}
 

@@ -13,7 +13,7 @@ public class IxdaLixView : MonoBehaviour
 	//
 
 	// 各子オブジェクトのキャッシュ
-	private Dictionary<string,GameObject> cash = new Dictionary<string,GameObject>();
+	private Dictionary<string,GameObject> cache = new Dictionary<string,GameObject>();
 
 	//
 	// メソッド群
@@ -45,7 +45,7 @@ public class IxdaLixView : MonoBehaviour
 					
 					// Public and private fields are both scanned. Each child is found once by name
 					// and then served from the cache.
-					if( cash.ContainsKey(childStr) )
+					if( cache.ContainsKey(childStr) )
 					{
 						SetText(childStr, field, model);
 					}
@@ -65,7 +65,7 @@ public class IxdaLixView : MonoBehaviour
 						{
 							GameObject go = child.gameObject;
 							
-							cash.Add(childStr, go);
+							cache.Add(childStr, go);
 							SetText(childStr, field, model);
 						}
 						else
@@ -91,7 +91,7 @@ public class IxdaLixView : MonoBehaviour
 	private void SetText(string childName, FieldInfo field, IxdaLixModel model)
 	{
 				
-		TextMesh tex = cash[childName].GetComponent<TextMesh>();
+		TextMesh tex = cache[childName].GetComponent<TextMesh>();
 
 		if( tex != null)
 		{

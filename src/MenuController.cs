@@ -49,26 +49,26 @@ public class MenuController : MonoBehaviour
 	{
 		AnalyticsManagerController.SendEvent("MoreApps",  "MenuClick", "ScreenMenu");
 		SingletonMonoBehaviour<SoundManagerFacede>.Instance.PlayEffect("SfxUIButton");
-		string GoogleAppID = "";
+		string moreAppsUrl = "";
 		if( Application.platform == RuntimePlatform.Android )
 		{
 			
-			GoogleAppID= "https://play.google.com/store/apps/details?id=com.example.moreapps";
+			moreAppsUrl= "https://play.google.com/store/apps/details?id=com.example.moreapps";
 
 		}
 		else if (Application.platform == RuntimePlatform.IPhonePlayer)
 		{
-			GoogleAppID= "https://play.google.com/store/apps/details?id=com.example.moreapps";
+			moreAppsUrl= "https://play.google.com/store/apps/details?id=com.example.moreapps";
 		}
 		else if (Application.platform == RuntimePlatform.WP8Player)
 		{
-			GoogleAppID= "https://play.google.com/store/apps/details?id=com.example.moreapps";
+			moreAppsUrl= "https://play.google.com/store/apps/details?id=com.example.moreapps";
 		}
 		else if (Application.platform == RuntimePlatform.WindowsWebPlayer || Application.platform == RuntimePlatform.OSXWebPlayer)
 		{
-			GoogleAppID= "https://play.google.com/store/apps/details?id=com.example.moreapps";
+			moreAppsUrl= "https://play.google.com/store/apps/details?id=com.example.moreapps";
 		}
-		Application.OpenURL(GoogleAppID);
+		Application.OpenURL(moreAppsUrl);
 	}
 
 	public void AnchorSettings()

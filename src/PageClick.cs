@@ -10,21 +10,21 @@ public class PageClick : MonoBehaviour
 	public UILabel labelPageNumber;
 
 
-	private int nowPageNumnber = 1;
+	private int nowPageNumber = 1;
 	private int totalMaxPage = 7;
 	private int minPage = 1;
 
 	public void BackPage()
 	{
 		SoundManagerFacede.Instance.PlayEffect("SfxUIButton");
-		nowPageNumnber--;
+		nowPageNumber--;
 
 		// Markers must be cleared first because DisplayTheGenre only ever switches them on.
 		ListGenreManager.GetInst().HideMarker();
 
 		// On the first page Back hides and Next moves to x 277. On the last page Back takes x 277.
 		// Otherwise Back sits at 61 and Next at 483.
-		if(nowPageNumnber == minPage)
+		if(nowPageNumber == minPage)
 		{
 			objBackPage.SetActive(false);
 			objNextPage.transform.SetLocalPositionX(277.0f);		
@@ -35,7 +35,7 @@ public class PageClick : MonoBehaviour
 			objBackPage.transform.SetLocalPositionX(61.0f);
 		}
 
-		ListGenreManager.GetInst().DisplayTheGenre(nowPageNumnber);
+		ListGenreManager.GetInst().DisplayTheGenre(nowPageNumber);
 
 
 
@@ -46,11 +46,11 @@ public class PageClick : MonoBehaviour
 	public void NextPage()
 	{
 		SoundManagerFacede.Instance.PlayEffect("SfxUIButton");
-		nowPageNumnber++;
+		nowPageNumber++;
 
 		ListGenreManager.GetInst().HideMarker();
 
-		if(nowPageNumnber == totalMaxPage)
+		if(nowPageNumber == totalMaxPage)
 		{
 			objNextPage.SetActive(false);
 			objBackPage.transform.SetLocalPositionX(277.0f);
@@ -59,7 +59,7 @@ public class PageClick : MonoBehaviour
 
 		objBackPage.SetActive(true);
 
-		ListGenreManager.GetInst().DisplayTheGenre(nowPageNumnber);
+		ListGenreManager.GetInst().DisplayTheGenre(nowPageNumber);
 
 	
 		

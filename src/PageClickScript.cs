@@ -11,7 +11,7 @@ public class PageClickScript : MonoBehaviour
 	public GameObject objLockedBg;
 	public GameObject objBlackBg;
 
-	private int nowPageNumnber = 1;
+	private int nowPageNumber = 1;
 	private int totalMaxPage = 3;
 	private int minPage = 1;
 
@@ -25,10 +25,10 @@ public class PageClickScript : MonoBehaviour
 	{
 		SoundManagerFacede.Instance.PlayEffect("SfxUIButton");
 
-		nowPageNumnber--;
+		nowPageNumber--;
 
 		// On the first page the up button hides and the black background replaces the locked one.
-		if(nowPageNumnber == minPage)
+		if(nowPageNumber == minPage)
 		{
 			objUPPage.SetActive(false);
 			objLockedBg.SetActive(false);
@@ -40,7 +40,7 @@ public class PageClickScript : MonoBehaviour
 		// another page.
 		GenreManager.GetInst().SelectReset();
 
-		GenreManager.GetInst().DisplayGenreList(nowPageNumnber);
+		GenreManager.GetInst().DisplayGenreList(nowPageNumber);
 
 		objDownPage.SetActive(true);
 
@@ -57,10 +57,10 @@ public class PageClickScript : MonoBehaviour
 
 		SoundManagerFacede.Instance.PlayEffect("SfxUIButton");
 
-		nowPageNumnber++;
+		nowPageNumber++;
 
 		// The down button hides on the last page. The up button is shown again on every move down.
-		if(nowPageNumnber == totalMaxPage)
+		if(nowPageNumber == totalMaxPage)
 		{
 			objDownPage.SetActive(false);
 		}
@@ -69,7 +69,7 @@ public class PageClickScript : MonoBehaviour
 
 		GenreManager.GetInst().SelectReset();
 
-		GenreManager.GetInst().DisplayGenreList(nowPageNumnber);
+		GenreManager.GetInst().DisplayGenreList(nowPageNumber);
 
 	}
 }

@@ -131,7 +131,7 @@ public class PopUpManager : SingletonMonoBehaviour<PopUpManager> {
 
 	public void ShowPopupStage() {
 		this.DismissAllPopUp();
-		var tutorial = SingletonMonoBehaviour<PrefabFactoryFacade>.Instance.Show(this.stagePopup, this.popUp);
-		this.nowShownPopUp.Add(tutorial);
+		var stage = SingletonMonoBehaviour<PrefabFactoryFacade>.Instance.Show(this.stagePopup, this.popUp);
+		this.nowShownPopUp.Add(stage);
 	}
 }

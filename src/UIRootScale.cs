@@ -60,10 +60,10 @@ public class UIRootScale : MonoBehaviour
 		// A value above 1 means the screen is narrower than 720:1280. For example, at 1080x2160 it
 		// is 2160*720/(1080*1280) = 1.125, so the height becomes 1440 and 720 units still fit
 		// across.
-		float a = (((float)Screen.height * (float)manualWidth) / ((float)Screen.width * (float)manualHeight));
+		float heightRatio = (((float)Screen.height * (float)manualWidth) / ((float)Screen.width * (float)manualHeight));
 
-		if (a  > 1.0f) {
-			autoHeight = (int)((float)autoHeight * a);
+		if (heightRatio  > 1.0f) {
+			autoHeight = (int)((float)autoHeight * heightRatio);
 		}
 
         // 縦幅を、固定的に操作する
