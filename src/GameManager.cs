@@ -358,7 +358,7 @@ public class GameManager
 				labelPercentage.text = (int)totalPercentage + "%";
 				labelScore.text = totalCorrectAnswer + "";
 			}
-			objBlock.gameObject.transform.SetLocalPositionX(objBlock.transform.localPosition.x - blockStep);
+			objBlock.transform.SetLocalPositionX(objBlock.transform.localPosition.x - blockStep);
 			genreRecord[currentQuestion].Mistake = 1;
 			SingletonMonoBehaviour<SoundManagerFacede>.Instance.PlayEffect("correct");
 			AnswerAnimation(true);

@@ -28,19 +28,19 @@ public class GenreClick : MonoBehaviour {
 	/// </summary>
 	void Start () {
 		if (this.gameObject.transform.parent.name == objParent1) {
-			GenreManager.GetInst().listGenre[0] = this.gameObject.GetComponent<GenreClick>();
+			GenreManager.GetInst().listGenre[0] = this;
 		}else if (this.gameObject.transform.parent.name == objParent2) {
-			GenreManager.GetInst().listGenre[1] = this.gameObject.GetComponent<GenreClick>();
+			GenreManager.GetInst().listGenre[1] = this;
 		}else if (this.gameObject.transform.parent.name == objParent3) {
-			GenreManager.GetInst().listGenre[2] = this.gameObject.GetComponent<GenreClick>();
+			GenreManager.GetInst().listGenre[2] = this;
 		}else if (this.gameObject.transform.parent.name == objParent4) {
-			GenreManager.GetInst().listGenre[3] = this.gameObject.GetComponent<GenreClick>();
+			GenreManager.GetInst().listGenre[3] = this;
 		}else if (this.gameObject.transform.parent.name == objParent5) {
-			GenreManager.GetInst().listGenre[4] = this.gameObject.GetComponent<GenreClick>();
+			GenreManager.GetInst().listGenre[4] = this;
 		}else if (this.gameObject.transform.parent.name == objParent6) {
-			GenreManager.GetInst().listGenre[5] = this.gameObject.GetComponent<GenreClick>();
+			GenreManager.GetInst().listGenre[5] = this;
 		} else {
-			GenreManager.GetInst().listGenre[6] = this.gameObject.GetComponent<GenreClick>();
+			GenreManager.GetInst().listGenre[6] = this;
 		}
 
 		// Every button redraws page 1 as it starts; DisplayGenreList stops at the first empty
@@ -72,9 +72,8 @@ public class GenreClick : MonoBehaviour {
 		SingletonMonoBehaviour<PopUpManager>.Instance.ShowPopupStage ();
 
 		//shows only at first run
-		int savedFirstRun = 0;
 		// Get 'savedFirstRun' or 0 as default value if not found.
-	    savedFirstRun = PlayerPrefs.GetInt("savedFirstRun");
+		int savedFirstRun = PlayerPrefs.GetInt("savedFirstRun");
 
 		if(savedFirstRun == 0)
 		{

@@ -18,15 +18,15 @@ public class GenreList : MonoBehaviour {
 		// anything else to slot 2.
 		if(int.Parse(gameObject.name.Substring(gameObject.name.Length-1,1)) == 1)
 		{
-			ListGenreManager.GetInst().objLockArchive[0] = gameObject.GetComponent<GenreList>();
+			ListGenreManager.GetInst().objLockArchive[0] = this;
 		}
 		else if(int.Parse(gameObject.name.Substring(gameObject.name.Length-1,1)) == 2)
 		{
-			ListGenreManager.GetInst().objLockArchive[1] = gameObject.GetComponent<GenreList>();
+			ListGenreManager.GetInst().objLockArchive[1] = this;
 		}
 		else
 		{
-			ListGenreManager.GetInst().objLockArchive[2] = gameObject.GetComponent<GenreList>();
+			ListGenreManager.GetInst().objLockArchive[2] = this;
 		}
 	}
 

@@ -83,7 +83,7 @@ public class ListGenreManager
 
 				// For example, 7 of 20 shows "35.0 %". Exactly 100 shows "100 %" without a
 				// decimal.
-				float percent = ((float)score/(float)maxScore)*100.0f;
+				float percent = ((float)score/maxScore)*100.0f;
 				if(percent == 100.0f)
 				{
 					labelPerformance[i].text = "100 %";
@@ -91,7 +91,7 @@ public class ListGenreManager
 				else
 				{
 					
-					labelPerformance[i].text = (((float)score/(float)maxScore)*100.0f).ToString("F1") + " %";
+					labelPerformance[i].text = percent.ToString("F1") + " %";
 				}
 
 

@@ -86,8 +86,7 @@ public class MenuController : MonoBehaviour
 		SingletonMonoBehaviour<SoundManagerFacede>.Instance.PlayEffect("SfxUIButton");
 		SingletonMonoBehaviour<ScreenManager>.Instance.ShowGenreList();
 		GenreManager.GetInst().isFreeVersion = isFreeVersion;
-		int savedFirstRun = 0;
-		savedFirstRun = PlayerPrefs.GetInt("savedFirstRun");
+		int savedFirstRun = PlayerPrefs.GetInt("savedFirstRun");
 		if(savedFirstRun == 0) {
 			SingletonMonoBehaviour<PopUpManager>.Instance.ShowPopupGenreTutorial();
 		}

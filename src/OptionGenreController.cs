@@ -21,14 +21,13 @@ public class OptionGenreController : MonoBehaviour {
 	/// matches what was saved before this popup opened.
 	/// </summary>
 	void Start () {
-		bool boolTrue = true;
-		if (BoolPrefs.GetBool (CURRENT_TOGGLE_BGM, toggleBgmVol == boolTrue)) {
+		if (BoolPrefs.GetBool (CURRENT_TOGGLE_BGM, toggleBgmVol)) {
 			objOffBgm.SetActive(true);
 		} else {
 			objOffBgm.SetActive(false);
 		}
 		
-		if (BoolPrefs.GetBool (CURRENT_TOGGLE_SFX, toggleSfxVol == boolTrue)) {
+		if (BoolPrefs.GetBool (CURRENT_TOGGLE_SFX, toggleSfxVol)) {
 			objOffSfx.SetActive(true);
 		} else {
 			objOffSfx.SetActive(false);
@@ -83,15 +82,13 @@ public class OptionGenreController : MonoBehaviour {
 	public void BGM()
 	{
 		if (toggleBgmVol) {
-			// The assignment inside the call stores the new value and sets the flag in one step;
-			// the next line sets it again.
-			BoolPrefs.SetBool (CURRENT_TOGGLE_BGM, toggleBgmVol = false);
+			BoolPrefs.SetBool (CURRENT_TOGGLE_BGM, false);
 			toggleBgmVol = false;
 			objOffBgm.SetActive(false);
 			SoundManager.MuteMusic (false);
 		}
 		else if (!toggleBgmVol) {
-			BoolPrefs.SetBool (CURRENT_TOGGLE_BGM, toggleBgmVol = true);
+			BoolPrefs.SetBool (CURRENT_TOGGLE_BGM, true);
 			toggleBgmVol = true;
 			objOffBgm.SetActive(true);
 			SoundManager.MuteMusic (true);
@@ -107,13 +104,13 @@ public class OptionGenreController : MonoBehaviour {
 		if (toggleSfxVol) {
 			toggleSfxVol = false;
 			SoundManager.MuteSFX (false);
-			BoolPrefs.SetBool (CURRENT_TOGGLE_SFX, toggleSfxVol = false);
+			BoolPrefs.SetBool (CURRENT_TOGGLE_SFX, false);
 			objOffSfx.SetActive(false);
 			
 		} else if (!toggleSfxVol) {
 			toggleSfxVol = true;
 			SoundManager.MuteSFX (true);
-			BoolPrefs.SetBool (CURRENT_TOGGLE_SFX, toggleSfxVol = true);
+			BoolPrefs.SetBool (CURRENT_TOGGLE_SFX, true);
 			objOffSfx.SetActive(true);
 		}
 	}
@@ -130,7 +127,7 @@ public class OptionGenreController : MonoBehaviour {
 		
 		public static bool GetBool( string name )
 		{
-			return PlayerPrefs.GetInt(name) == 1 ? true : false;
+			return PlayerPrefs.GetInt(name) == 1;
 		}
 		
 		/// <summary>

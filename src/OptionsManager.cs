@@ -20,16 +20,15 @@ public class OptionsManager : SingletonMonoBehaviour<OptionsManager> {
 	}
 	void Start () {
 		
-		bool boolTrue = true;
 		// These keys are shared with OptionGenreController and SettingsController, so a toggle
 		// made in any of them is applied here.
-		if (PopupOptionController.BoolPrefs.GetBool (PopupOptionController.CURRENT_TOGGLE_BGM, PopupOptionController.toggleBgmVol == boolTrue)) {
+		if (PopupOptionController.BoolPrefs.GetBool (PopupOptionController.CURRENT_TOGGLE_BGM, PopupOptionController.toggleBgmVol)) {
 			SoundManager.MuteMusic (true);
 		} else {
 			SoundManager.MuteMusic (false);
 		}
 		
-		if (PopupOptionController.BoolPrefs.GetBool (PopupOptionController.CURRENT_TOGGLE_SFX, PopupOptionController.toggleSfxVol == boolTrue)) {
+		if (PopupOptionController.BoolPrefs.GetBool (PopupOptionController.CURRENT_TOGGLE_SFX, PopupOptionController.toggleSfxVol)) {
 			SoundManager.MuteSFX (true);
 		} else {
 			SoundManager.MuteSFX (false);

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using UnityEngine;
 
 /// <summary>
@@ -59,7 +58,7 @@ public class PopUpManager : SingletonMonoBehaviour<PopUpManager> {
 	/// True while nowShownPopUp holds any entry.
 	/// </summary>
 	public bool isShownPopUp() {
-		if (this.nowShownPopUp.Count().Equals(0)) {
+		if (this.nowShownPopUp.Count == 0) {
 			return false;
 		}
 

@@ -12,7 +12,7 @@ public class PopupGameOverController : MonoBehaviour
 	void Awake()
 	{
 		// Registered in Awake so GameManager holds this popup before any Start runs.
-		GameManager.GetInst().scriptPopupGameOver=gameObject.GetComponent<PopupGameOverController>();
+		GameManager.GetInst().scriptPopupGameOver=this;
 	}
 
 	void Start ()
@@ -107,7 +107,7 @@ public class PopupGameOverController : MonoBehaviour
 		}
 		
 		
-		if (GenreManager.GetInst ().isFreeVersion == true) 
+		if (GenreManager.GetInst ().isFreeVersion) 
 		{
 			ScreenManager.Instance.ShowScreenGameFreeVersion();
 		}

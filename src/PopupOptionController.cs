@@ -17,14 +17,13 @@ public class PopupOptionController : MonoBehaviour {
 	public static string CURRENT_TOGGLE_SFX = "CurrentToggleSFX";
 	
 	void Start () {
-		bool boolTrue = true;
-		if (BoolPrefs.GetBool (CURRENT_TOGGLE_BGM, toggleBgmVol == boolTrue)) {
+		if (BoolPrefs.GetBool (CURRENT_TOGGLE_BGM, toggleBgmVol)) {
 			objOffBgm.SetActive(true);
 		} else {
 			objOffBgm.SetActive(false);
 		}
 
-		if (BoolPrefs.GetBool (CURRENT_TOGGLE_SFX, toggleSfxVol == boolTrue)) {
+		if (BoolPrefs.GetBool (CURRENT_TOGGLE_SFX, toggleSfxVol)) {
 			objOffSfx.SetActive(true);
 		} else {
 			objOffSfx.SetActive(false);
@@ -104,13 +103,13 @@ public class PopupOptionController : MonoBehaviour {
 	public void BGM()
 	{
 		if (toggleBgmVol) {
-			BoolPrefs.SetBool (CURRENT_TOGGLE_BGM, toggleBgmVol = false);
+			BoolPrefs.SetBool (CURRENT_TOGGLE_BGM, false);
 			toggleBgmVol = false;
 			objOffBgm.SetActive(false);
 			SoundManager.MuteMusic (false);
 		}
 		else if (!toggleBgmVol) {
-			BoolPrefs.SetBool (CURRENT_TOGGLE_BGM, toggleBgmVol = true);
+			BoolPrefs.SetBool (CURRENT_TOGGLE_BGM, true);
 			toggleBgmVol = true;
 			objOffBgm.SetActive(true);
 			SoundManager.MuteMusic (true);
@@ -122,13 +121,13 @@ public class PopupOptionController : MonoBehaviour {
 		if (toggleSfxVol) {
 			toggleSfxVol = false;
 			SoundManager.MuteSFX (false);
-			BoolPrefs.SetBool (CURRENT_TOGGLE_SFX, toggleSfxVol = false);
+			BoolPrefs.SetBool (CURRENT_TOGGLE_SFX, false);
 			objOffSfx.SetActive(false);
 
 		} else if (!toggleSfxVol) {
 			toggleSfxVol = true;
 			SoundManager.MuteSFX (true);
-			BoolPrefs.SetBool (CURRENT_TOGGLE_SFX, toggleSfxVol = true);
+			BoolPrefs.SetBool (CURRENT_TOGGLE_SFX, true);
 			objOffSfx.SetActive(true);
 		}
 	}
@@ -142,7 +141,7 @@ public class PopupOptionController : MonoBehaviour {
 		
 		public static bool GetBool( string name )
 		{
-			return PlayerPrefs.GetInt(name) == 1 ? true : false;
+			return PlayerPrefs.GetInt(name) == 1;
 		}
 		
 		public static bool GetBool( string name, bool defaultValue )

@@ -46,19 +46,17 @@ public class PopupStageController : MonoBehaviour {
 
 		// The flag is read first, then set to 1, so the game tutorial shows only on the very first
 		// play of stage 1.
-		int savedFirstRun = 0;
 		// Get 'savedFirstRun' or 0 as default value if not found.
-	    savedFirstRun = PlayerPrefs.GetInt("savedFirstRun");
+		int savedFirstRun = PlayerPrefs.GetInt("savedFirstRun");
 
 		//shows only at first run
 		PlayerPrefs.SetInt("savedFirstRun", 1);
 		if(savedFirstRun == 0)
 		{
-			// Time stops while the tutorial is open; the options popup's MainMenu or Back sets it
-			// back to 1.
+			// Time stops while the tutorial is open; its last tap, or the options popup's MainMenu
+			// or Back, sets it back to 1.
 			Time.timeScale = 0;
 			SingletonMonoBehaviour<PopUpManager>.Instance.ShowPopupGameTutorial();
-			PlayerPrefs.SetInt("savedFirstRun", 1);
 		}
 
 	}

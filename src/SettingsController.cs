@@ -16,8 +16,7 @@ public class SettingsController : MonoBehaviour {
 	/// when it opens.
 	/// </summary>
 	void Start () {
-		bool boolTrue = true;
-		if (BoolPrefs.GetBool (CURRENT_TOGGLE_BGM, toggleBgmVol == boolTrue)) {
+		if (BoolPrefs.GetBool (CURRENT_TOGGLE_BGM, toggleBgmVol)) {
 			objDisableBGM.SetActive(true);
 			SoundManager.MuteMusic (true);
 		} else {
@@ -25,7 +24,7 @@ public class SettingsController : MonoBehaviour {
 			SoundManager.MuteMusic (false);
 		}
 		
-		if (BoolPrefs.GetBool (CURRENT_TOGGLE_SFX, toggleSfxVol == boolTrue)) {
+		if (BoolPrefs.GetBool (CURRENT_TOGGLE_SFX, toggleSfxVol)) {
 			SoundManager.MuteSFX (true);
 			objDisableSFX.SetActive(true);
 		} else {
@@ -45,13 +44,13 @@ public class SettingsController : MonoBehaviour {
 	public void BGMButo()
 	{
 		if (toggleBgmVol) {
-			BoolPrefs.SetBool (CURRENT_TOGGLE_BGM, toggleBgmVol = false);
+			BoolPrefs.SetBool (CURRENT_TOGGLE_BGM, false);
 			toggleBgmVol = false;
 			objDisableBGM.SetActive(false);
 			SoundManager.MuteMusic (false);
 		}
 		else if (!toggleBgmVol) {
-			BoolPrefs.SetBool (CURRENT_TOGGLE_BGM, toggleBgmVol = true);
+			BoolPrefs.SetBool (CURRENT_TOGGLE_BGM, true);
 			toggleBgmVol = true;
 			objDisableBGM.SetActive(true);
 			SoundManager.MuteMusic (true);
@@ -63,13 +62,13 @@ public class SettingsController : MonoBehaviour {
 		if (toggleSfxVol) {
 			toggleSfxVol = false;
 			SoundManager.MuteSFX (false);
-			BoolPrefs.SetBool (CURRENT_TOGGLE_SFX, toggleSfxVol = false);
+			BoolPrefs.SetBool (CURRENT_TOGGLE_SFX, false);
 			objDisableSFX.SetActive(false);
 			
 		} else if (!toggleSfxVol) {
 			toggleSfxVol = true;
 			SoundManager.MuteSFX (true);
-			BoolPrefs.SetBool (CURRENT_TOGGLE_SFX, toggleSfxVol = true);
+			BoolPrefs.SetBool (CURRENT_TOGGLE_SFX, true);
 			objDisableSFX.SetActive(true);
 		}
 	}
@@ -83,7 +82,7 @@ public class SettingsController : MonoBehaviour {
 		
 		public static bool GetBool( string name )
 		{
-			return PlayerPrefs.GetInt(name) == 1 ? true : false;
+			return PlayerPrefs.GetInt(name) == 1;
 		}
 		
 		public static bool GetBool( string name, bool defaultValue )

@@ -31,7 +31,7 @@ public class UIRootScale : MonoBehaviour
             }
 			// Screen pixels per UI unit. For example, a 1920-pixel-high screen with manualHeight
 			// 1280 gives 1.5.
-			return (float)Screen.height / (float)uiRoot_.manualHeight;
+			return (float)Screen.height / uiRoot_.manualHeight;
         }
     }
 
@@ -60,10 +60,10 @@ public class UIRootScale : MonoBehaviour
 		// A value above 1 means the screen is narrower than 720:1280. For example, at 1080x2160 it
 		// is 2160*720/(1080*1280) = 1.125, so the height becomes 1440 and 720 units still fit
 		// across.
-		float heightRatio = (((float)Screen.height * (float)manualWidth) / ((float)Screen.width * (float)manualHeight));
+		float heightRatio = (((float)Screen.height * manualWidth) / ((float)Screen.width * manualHeight));
 
 		if (heightRatio  > 1.0f) {
-			autoHeight = (int)((float)autoHeight * heightRatio);
+			autoHeight = (int)(autoHeight * heightRatio);
 		}
 
         // 縦幅を、固定的に操作する
